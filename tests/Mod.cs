@@ -1,11 +1,11 @@
 using System;
 using System.IO;
-using System.Reflection;
+using ThemedMayhem.Example;
 
 namespace ThemedMayhem.Tests
 {
     /// <summary>
-    /// Starts the mod once per test run, as the engine does, and keeps what it logged. The card pool
+    /// Starts the mod once per test run through the start's host class, and keeps what it logged. The card pool
     /// is static, so a second start would register every card twice.
     /// </summary>
     internal static class Mod
@@ -19,7 +19,7 @@ namespace ThemedMayhem.Tests
             Console.SetOut(log);
             try
             {
-                typeof(ThemedMayhemPlugin).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new ThemedMayhemPlugin(), null);
+                ModHost.StartMod();
             }
             finally
             {
