@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using ThemedMayhem.Example;
+using UnboundLib.Cards;
+using Xunit;
 
 namespace ThemedMayhem.Tests
 {
@@ -27,5 +29,25 @@ namespace ThemedMayhem.Tests
             }
             StartLog = log.ToString();
         }
+
+        internal static CustomCard Card(string title)
+        {
+            CustomCard card = ModHost.FindCard(title);
+            Assert.NotNull(card);
+            return card;
+        }
+
+        /// <summary>
+        /// A fresh player who picks the titled cards in order.
+        /// </summary>
+        internal static GamePlayer Pick(params string[] titles) { return PickFor(new GamePlayer(), titles); }
+
+        internal static GamePlayer PickFor(GamePlayer player, params string[] titles)
+        {
+            foreach (string title in titles) ModHost.Pick(Card(title), player);
+            return player;
+        }
+
+        internal static void Near(double expected, float actual) { Assert.Equal(expected, actual, 4); }
     }
 }
