@@ -49,19 +49,19 @@ namespace ThemedMayhem
         };
 
         /// <summary>
-        /// All flat operations run first, then rules, so rules read stats that already include this
-        /// card's own operations.
+        /// All rules run first, then flat operations, so rules read the stats the player held
+        /// before this card, as the card texts say ("existing", "current", "already had").
         /// </summary>
         internal static void Apply(CardDefinition definition, CardContext context)
         {
-            foreach (EffectOp op in definition.Operations)
-            {
-                ApplyOperation(op, context);
-            }
-
             foreach (EffectRule rule in definition.Rules)
             {
                 ApplyRule(rule, definition, context);
+            }
+
+            foreach (EffectOp op in definition.Operations)
+            {
+                ApplyOperation(op, context);
             }
         }
 

@@ -64,7 +64,8 @@ namespace ThemedMayhem.Tests
         {
             GamePlayer ricochet = Pick("Pinball Protocol", "Ricochet Dividend");
             Assert.Equal(4, ricochet.Gun.reflects);
-            Near(0.8 * 2, ricochet.Gun.damage);
+            // 25% per ricochet already had: the 3 from Pinball Protocol, not the one this card adds.
+            Near(0.8 * 1.75, ricochet.Gun.damage);
 
             Near(1 / (1 + 8 / 3.0 * 0.18), Pick("Stasis Magazine", "Liquid Assets").GunAmmo.reloadTime);
 
